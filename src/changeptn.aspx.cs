@@ -187,9 +187,9 @@ public class ChangePTN : FT.BasePage
 
 
         }
-        catch
+        catch (Exception ex)
         {
-
+            FT.GenericBL.ErrorLog.WriteLog("ChangePTN.aspx", "LoadLoginDivs", FT.GenericBL.GenericConfigManager.EXCEPTION_STACKTRACE_STATUS, ex);
         }
         finally
         {

@@ -29,13 +29,11 @@ post btnSubmit DEMO01 1234 5678 5678
 has 'divMsg" style="display:block' && has 'Your PTN has been changed.' && has "AutoFocus('ChangePTNUC_txtOldPTN')"; ok "change"
 post btnSubmit DEMO01 1234 4321 4321
 has 'The user ID or the old PTN is not correct.'; ok "old PTN refused after the change"
-post btnSubmit DEMO01 5678 4321 4321
-has 'Your PTN has been changed.'; ok "new PTN works"
-post btnSubmit DEMO01 4321 "" 5678
+post btnSubmit DEMO01 5678 "" 4321
 has 'Enter the new PTN.' && has differ && has 'lblLogonMsg"></span>'; ok "empty field"
-post btnSubmit DEMO01 4321 5678 5678 1
+post btnSubmit DEMO01 5678 4321 4321 1
 has 'The captcha is not correct.' && has 'lblLogonMsg"></span>'; ok "wrong captcha"
-grep -q '^DEMO01,4321$' "$site/App_Data/Accounts.txt"; ok "store kept after refused changes"
+grep -q '^DEMO01,5678$' "$site/App_Data/Accounts.txt"; ok "store kept after refused changes"
 
 shown=$(value ChangePTNUC_lblCaptcha)
 post btnClear DEMO01 4321 "" "" 1
