@@ -48,7 +48,7 @@ public class ChangePTN : FT.BasePage
     /// Handles the Page Load event.
     /// </summary>
     /// <param name="sender">The sender.</param>
-    /// <param name="e">Caller of the method.</param>
+    /// <param name="e">The event data.</param>
     protected void Page_Load(object sender, EventArgs e)
     {
         IsMobileRequest = Utility.IsMobileDevice();
@@ -163,8 +163,8 @@ public class ChangePTN : FT.BasePage
     protected string LoadLoginDivs(string strFilePath, string strCacheName)
     {
 
-        StreamReader strMReader = null;
-        string strM = "";
+        StreamReader reader = null;
+        string strDivs = "";
         try
         {
             // When the entry is already cached, the file is not read at all.
@@ -173,17 +173,17 @@ public class ChangePTN : FT.BasePage
                 if (File.Exists(HttpContext.Current.Server.MapPath(strFilePath)))
                 {
                     string filePath = HttpContext.Current.Server.MapPath(strFilePath);
-                    strMReader = new StreamReader(filePath);
-                    strM = strMReader.ReadToEnd();
+                    reader = new StreamReader(filePath);
+                    strDivs = reader.ReadToEnd();
                     // The fragment is cached for an absolute 20 minutes with no sliding
                     // expiration. If the file is missing, nothing is cached, the method returns an
                     // empty string, and the next call checks for the file again.
-                    HttpContext.Current.Cache.Add(strCacheName, strM, null, DateTime.Now.AddMinutes(20), Cache.NoSlidingExpiration, CacheItemPriority.Normal, null);
+                    HttpContext.Current.Cache.Add(strCacheName, strDivs, null, DateTime.Now.AddMinutes(20), Cache.NoSlidingExpiration, CacheItemPriority.Normal, null);
 
                 }
             }
             else
-                strM = (string)HttpContext.Current.Cache[strCacheName];
+                strDivs = (string)HttpContext.Current.Cache[strCacheName];
 
 
         }
@@ -194,14 +194,14 @@ public class ChangePTN : FT.BasePage
         finally
         {
             // Runs even if reading throws, so the file handle is released.
-            if (strMReader != null)
+            if (reader != null)
             {
-                strMReader.Close();
+                reader.Close();
 
-                strMReader.Dispose();
+                reader.Dispose();
             }
 
         }
-        return strM;
+        return strDivs;
     }
 }
