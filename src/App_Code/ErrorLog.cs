@@ -6,11 +6,11 @@ namespace FT.GenericBL
     /// <summary>Writes errors to App_Data/ErrorLog.txt.</summary>
     public class ErrorLog
     {
-        /// <summary>Appends the page, method and message, and the stack trace when strStackTrace is "Y".</summary>
-        public static void WriteLog(string strPage, string strMethod, string strStackTrace, Exception ex)
+        /// <summary>Appends the page, method and message, and the stack trace when strStatus is "Y".</summary>
+        public static void WriteLog(string strPage, string strMethod, string strStatus, Exception ex)
         {
             string strLog = DateTime.Now + " " + strPage + " " + strMethod + ": " + ex.Message + Environment.NewLine;
-            if (strStackTrace == "Y")
+            if (strStatus == "Y")
                 strLog += ex.StackTrace + Environment.NewLine;
             File.AppendAllText(HttpContext.Current.Server.MapPath("~/App_Data/ErrorLog.txt"), strLog);
         }
